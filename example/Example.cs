@@ -1,9 +1,8 @@
-// Inserts two relations and prints them back with the error flag and message.
+// Inserts a relation, then prints all with the error flag and message.
 #:project ../src/DLLCrossCycleRelation.csproj
 using DLLCrossCycleRelation;
 
-foreach (string phenomenonOneId in new[] { "p1", "p3" })
-    BAL_CrossCycleRelation.Insert(new PAL_CrossCycleRelation { phenomenonOneId = phenomenonOneId, markerOneId = "m1", phenomenonTwoId = "p2", markerTwoId = "m2", userId = 1, updateDate = 9 });
+BAL_CrossCycleRelation.Insert(new PAL_CrossCycleRelation { phenomenonOneId = "p1", markerOneId = "m1", phenomenonTwoId = "p2", markerTwoId = "m2", userId = 1, updateDate = 9 });
 PAL_CrossCycleRelation pobj = new PAL_CrossCycleRelation();
 BAL_CrossCycleRelation.getCrossCycleData(pobj);
 foreach (System.Data.DataRow row in pobj.DS.Tables[0].Rows)

@@ -10,7 +10,6 @@ CREATE TABLE IF NOT EXISTS crossCycleRelation (
 );
 
 DELIMITER //
--- Parameters shadow the columns of their names; only column lists name columns.
 CREATE OR REPLACE PROCEDURE proc_crossCycleRelation(
     opcode INT, id INT, phenomenonOneId VARCHAR(50), markerOneId VARCHAR(50),
     phenomenonTwoId VARCHAR(50), markerTwoId VARCHAR(50), userId INT, updateDate INT,

@@ -45,8 +45,10 @@ namespace DLLCrossCycleRelation
                 pobj.isException = Convert.ToBoolean(cmd.Parameters["@isException"].Value.ToString());
                 pobj.exceptionMessage = cmd.Parameters["@exceptionMessage"].Value.ToString();
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                pobj.isException = true;
+                pobj.exceptionMessage = ex.Message;
             }
         }
     }

@@ -1,4 +1,4 @@
-// Each job through BAL_CrossCycleRelation, against the CROSS_CYCLE_CONNECTION database.
+// Each job through BAL_CrossCycleRelation.
 using System.Data;
 using DLLCrossCycleRelation;
 using Xunit;
@@ -36,11 +36,14 @@ public class CrossCycleRelationTests
     }
 
     [Fact]
-    public void InsertWithoutPhenomenonReportsTheDatabaseError()
+    public void InsertWithABadPhenomenonReportsTheDatabaseError()
     {
-        PAL_CrossCycleRelation pobj = Relation(null);
-        BAL_CrossCycleRelation.Insert(pobj);
-        Assert.True(pobj.isException);
-        Assert.Contains("phenomenonOneId", pobj.exceptionMessage);
+        foreach (string phenomenonOneId in new[] { null, new string('p', 51) })
+        {
+            PAL_CrossCycleRelation pobj = Relation(phenomenonOneId);
+            BAL_CrossCycleRelation.Insert(pobj);
+            Assert.True(pobj.isException);
+            Assert.Contains("phenomenonOneId", pobj.exceptionMessage);
+        }
     }
 }
